@@ -316,10 +316,10 @@ namespace ProxyActivation
                     case -1:
                         this.activationMessage = ProxyActivation.Properties.Resources.LicenceActivateMessageFailed;
                         return ActivationStatus.ActivateError;
-                    // A result of 0 is reported as RentaPeriodEnd with zero remaining days.
+                    // A result of 0 is reported as TrialPeriodEnd with zero remaining days.
                     case (0):
                         this.trialRemainingDays = result;
-                        return ActivationStatus.RentaPeriodEnd;
+                        return ActivationStatus.TrialPeriodEnd;
                 }
                 this.activationMessage = ProxyActivation.Properties.Resources.LicenceActivateMessageFailed;
                 return ActivationStatus.UnexpectedError;
