@@ -53,9 +53,9 @@ namespace ProxyActivation
         {
             get
             {
-                // The number prefixes mark the intended order of the steps: registration has three
-                // and removal two.
-                return "1. " + ProxyActivation.Properties.Resources.PreparationForRegistration;
+                // The resource texts carry the step numbers themselves: registration has three
+                // steps and removal two.
+                return ProxyActivation.Properties.Resources.PreparationForRegistration;
             }
         }
 
@@ -63,7 +63,7 @@ namespace ProxyActivation
         {
             get
             {
-                return "2. " + ProxyActivation.Properties.Resources.RunRegistration;
+                return ProxyActivation.Properties.Resources.RunRegistration;
             }
         }
 
@@ -71,14 +71,14 @@ namespace ProxyActivation
         {
             get
             {
-                return "3. " + ProxyActivation.Properties.Resources.ConfirmRegistration;
+                return ProxyActivation.Properties.Resources.ConfirmRegistration;
             }
         }
         public string PreparationForUnregistration
         {
             get
             {
-                return "1. " + ProxyActivation.Properties.Resources.PreparationForUnregistration;
+                return ProxyActivation.Properties.Resources.PreparationForUnregistration;
             }
         }
 
@@ -86,7 +86,7 @@ namespace ProxyActivation
         {
             get
             {
-                return "2. " + ProxyActivation.Properties.Resources.RunUnregistration;
+                return ProxyActivation.Properties.Resources.RunUnregistration;
             }
         }
     }
