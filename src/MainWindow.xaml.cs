@@ -22,7 +22,7 @@ namespace ProxyActivation
         private BaseCommand regExecuteCommand;
         private BaseCommand regFixCommand;
         private BaseCommand removePrepareCommand;
-        private BaseCommand removeExcuteCommand;
+        private BaseCommand removeExecuteCommand;
         private NRActivation acti;
         private int licenseType;
         private bool enableOption;
@@ -108,11 +108,11 @@ namespace ProxyActivation
         {
             get
             {
-                if (removeExcuteCommand == null)
+                if (removeExecuteCommand == null)
                 {
-                    removeExcuteCommand = new BaseCommand(new SimpleAction(this.OnRemoveExecute), null);
+                    removeExecuteCommand = new BaseCommand(new SimpleAction(this.OnRemoveExecute), null);
                 }
-                return removeExcuteCommand;
+                return removeExecuteCommand;
             }
         }
         #endregion コマンド
